@@ -1,0 +1,3 @@
+namespace QuaviNia.XTime.Hospital.Localization;
+
+public class HospitalResource;

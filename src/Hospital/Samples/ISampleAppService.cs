@@ -1,0 +1,6 @@
+namespace QuaviNia.XTime.Hospital.Samples;
+
+public interface ISampleAppService
+{
+    Task<SampleDto> GetAsync();
+}
