@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -17,7 +18,7 @@ public class HospitalApiTests
     {
         var permission = $"Hospital.Admin.{entity}";
         var client = SignIn(permission);
-        Assert.Equal(403, (int)(await client.PostAsJsonAsync(url, new { name = "A" })).StatusCode);
+        Assert.Equal(HttpStatusCode.Forbidden, (await client.PostAsJsonAsync(url, new { name = "A" })).StatusCode);
         client = SignIn($"{permission}, {permission}.Create, {permission}.Update, {permission}.Delete");
 
         Assert.Contains("Name is required.", await TextAsync(client.PostAsJsonAsync(url, new { name = " " })));
@@ -39,7 +40,7 @@ public class HospitalApiTests
         await TextAsync(admin.PostAsJsonAsync("/api/admin/hospitals", new { name = "A" }));
         var client = _factory.CreateClient();
         Assert.Equal("""{"value":1}""", await TextAsync(client.GetAsync("/api/Hospital/sample")));
-        Assert.Equal(401, (int)(await client.GetAsync("/api/Hospital/sample/authorized")).StatusCode);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await client.GetAsync("/api/Hospital/sample/authorized")).StatusCode);
         Assert.Equal("""{"value":1}""", await TextAsync(admin.GetAsync("/api/Hospital/sample/authorized")));
     }
 
